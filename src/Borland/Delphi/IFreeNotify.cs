@@ -1,0 +1,7 @@
+namespace Borland.Delphi
+{
+	public interface IFreeNotify
+	{
+		void BeforeFree ();
+	}
+}

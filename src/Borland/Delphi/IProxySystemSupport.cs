@@ -1,0 +1,10 @@
+using System.Reflection;
+using System.Runtime.InteropServices;
+
+namespace Borland.Delphi
+{
+	public interface IProxySystemSupport
+	{
+		bool	GetMethodAddress ([TAliasType (typeof (a))] a AClass, [In] string AName, out MemberInfo ACode);
+	}
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace Borland.Delphi
+{
+	public delegate string TVCLGetClassName (Type AType, string ASuggestedName);
+}

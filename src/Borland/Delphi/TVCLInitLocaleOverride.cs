@@ -1,0 +1,4 @@
+namespace Borland.Delphi
+{
+	public delegate void TVCLInitLocaleOverride ();
+}

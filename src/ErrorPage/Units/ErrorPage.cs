@@ -1,0 +1,30 @@
+using Borland.Delphi;
+using Global.Units;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using Borland.Delphi.Units;
+
+namespace ErrorPage.Units
+{
+	public sealed class ErrorPage
+	{
+		public static void jn()
+		{
+		}
+
+		/// <summary>
+		/// Same initialization order as Welcom: runtime unit, then the empty jn hook.
+		/// </summary>
+		static ErrorPage()
+		{
+			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
+			jn();
+		}
+
+		private static class UnitTypes
+		{
+			private static TWebForm2 TWebForm2;
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using Borland.Delphi;
+using Global.Units;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using Borland.Delphi.Units;
+
+namespace Welcom.Units
+{
+	public sealed class Welcom
+	{
+		public static void jm()
+		{
+		}
+
+		/// <summary>
+		/// The runtime System unit is initialized before jm runs.
+		/// </summary>
+		static Welcom()
+		{
+			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
+			jm();
+		}
+
+		private static class UnitTypes
+		{
+			/// <summary>
+			/// Only references TWebForm2; Welcom and ErrorPage both point at this type.
+			/// </summary>
+			private static TWebForm2 TWebForm2;
+		}
+	}
+}
