@@ -5,6 +5,6 @@ namespace Borland.Delphi
 {
 	public interface IProxySystemSupport
 	{
-		bool	GetMethodAddress ([TAliasType (typeof (a))] a AClass, [In] string AName, out MemberInfo ACode);
+		bool	GetMethodAddress ([TAliasType (typeof (TClass))] TClass AClass, [In] string AName, out MemberInfo ACode);
 	}
 }

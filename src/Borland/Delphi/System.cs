@@ -5,6 +5,50 @@ using Borland.Delphi;
 
 namespace Borland.Delphi {
     [TUnitName("Borland.Delphi.System")]
+    public class ERuntimeError : Exception {
+        static ERuntimeError() {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+        }
+        public ERuntimeError() {
+        }
+        public ERuntimeError(string message)
+            : base(message) {
+        }
+        public ERuntimeError(string message, Exception innerException)
+            : base(message, innerException) {
+        }
+        /// <summary>
+        /// The class reference of ERuntimeError, the root of the runtime errors' class references.
+        /// </summary>
+        [ComVisible(false)]
+        [CLSCompliant(false)]
+        public class RuntimeErrorClass : Borland.Delphi.TClass {
+            public static ERuntimeError.RuntimeErrorClass Instance;
+            public RuntimeErrorClass() {
+                FInstanceTypeHandle = typeof(ERuntimeError).TypeHandle;
+            }
+            static RuntimeErrorClass() {
+                Instance = new ERuntimeError.RuntimeErrorClass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ERuntimeError).TypeHandle);
+            }
+            public virtual object CreateInstance() {
+                object e;
+                e = new ERuntimeError();
+                return e;
+            }
+            public virtual object CreateInstance(string message) {
+                object e;
+                e = new ERuntimeError(message);
+                return e;
+            }
+            public virtual object CreateInstance(string message, Exception innerException) {
+                object e;
+                e = new ERuntimeError(message, innerException);
+                return e;
+            }
+        }
+    }
+    [TUnitName("Borland.Delphi.System")]
     public class EDiskFull : ERuntimeError {
         /// <summary>
         /// This makes the unit's class constructor run before this type is first used. Every type
