@@ -341,6 +341,7 @@ namespace Global {
         private void InitializeComponent() {
         }
         protected void Application_Start(object sender, EventArgs e) {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UCLogin.Units.UCLogin).TypeHandle);
         }
         protected void Session_Start(object sender, EventArgs e) {
         }
@@ -453,6 +454,7 @@ namespace UserControlLogin {
             // validators, goes to the error page.
             if (string.Compare(UserName, "Username", true) == 0 && 
                 string.CompareOrdinal(Password, "Password") == 0) {
+                System.Web.Security.FormsAuthentication.SetAuthCookie(UserName, false);
                 // Response.Redirect with a URL alone also ends the response, so nothing after this
                 // call runs for the request.
                 Response.Redirect("Welcom.aspx");
