@@ -34,7 +34,6 @@ namespace UCLogin.Tests
 				foreach (var (mode, line) in new[] { ((ushort) 55218, "one"), ((ushort) 55219, "two") }) {
 					Assert.Equal (0, device.Open (t, mode));
 					t.Writer.WriteLine (line);
-					t.Writer.Flush ();
 					device.Close (t);
 				}
 				device.Open (t, 55217);

@@ -227,15 +227,16 @@ namespace Borland.Delphi {
                 return e;
         }
         /// <summary>
-        /// This closes the underlying streams of whichever side is open. It then clears both sides
-        /// and resets the mode to 55216, and it always returns 0.
+        /// This closes the underlying streams of whichever side is open, flushing the writer's
+        /// buffered text first. It then clears both sides and resets the mode to 55216, and it
+        /// always returns 0.
         /// </summary>
         public int Close(Text t) {
             if ((object)t.Reader != null) {
                 ((System.IO.StreamReader)(object)t.Reader).BaseStream.Close();
             }
             if ((object)t.Writer != null) {
-                ((System.IO.StreamWriter)(object)t.Writer).BaseStream.Close();
+                ((System.IO.StreamWriter)(object)t.Writer).Close();
             }
             // Both slots are cleared even if they were already null, so a later Open starts from a
             // clean state.
@@ -446,14 +447,15 @@ namespace UserControlLogin {
         }
 
         /// <summary>
-        /// The user name is compared case-insensitively, but the password is compared ordinally and
-        /// so is case-sensitive. A null argument compares unequal and leads to the error page.
+        /// The pair is checked against the UserName and Password settings of Web.config. The user
+        /// name is compared case-insensitively, but the password is compared ordinally and so is
+        /// case-sensitive. A null argument compares unequal and leads to the error page.
         /// </summary>
         internal void DoLogin(string UserName, string Password) {
             // Both conditions must hold. Any other pair, including empty fields that got past the
             // validators, goes to the error page.
-            if (string.Compare(UserName, "Username", true) == 0 && 
-                string.CompareOrdinal(Password, "Password") == 0) {
+            if (string.Compare(UserName, System.Web.Configuration.WebConfigurationManager.AppSettings["UserName"], true) == 0 && 
+                string.CompareOrdinal(Password, System.Web.Configuration.WebConfigurationManager.AppSettings["Password"]) == 0) {
                 System.Web.Security.FormsAuthentication.SetAuthCookie(UserName, false);
                 // Response.Redirect with a URL alone also ends the response, so nothing after this
                 // call runs for the request.
