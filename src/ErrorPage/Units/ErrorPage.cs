@@ -9,17 +9,17 @@ namespace ErrorPage.Units
 {
 	public sealed class ErrorPage
 	{
-		public static void jn()
+		public static void Initialization()
 		{
 		}
 
 		/// <summary>
-		/// Same initialization order as Welcom: runtime unit, then the empty jn hook.
+		/// Same initialization order as Welcom: runtime unit, then the empty Initialization hook.
 		/// </summary>
 		static ErrorPage()
 		{
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
-			jn();
+			Initialization();
 		}
 
 		private static class UnitTypes

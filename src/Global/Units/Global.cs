@@ -9,7 +9,7 @@ namespace Global.Units
 		/// Empty hook called once at the end of the static constructor, after the runtime unit is
 		/// initialized.
 		/// </summary>
-		public static void jj()
+		public static void Initialization()
 		{
 		}
 
@@ -18,7 +18,7 @@ namespace Global.Units
 			// Forces the Borland.Delphi System unit's static constructor to run first, so runtime
 			// state exists before this unit's own initialization.
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
-			jj();
+			Initialization();
 		}
 
 		/// <summary>

@@ -13,12 +13,12 @@ namespace UCLogin.Units
 {
 	public sealed class UCLogin
 	{
-		public static void jo()
+		public static void Initialization()
 		{
 		}
 
 		/// <summary>
-		/// Startup entry: initializes each unit in a fixed order before jo runs.
+		/// Startup entry: initializes each unit in a fixed order before Initialization runs.
 		/// RunClassConstructor runs a type's static constructor at most once, so units already
 		/// initialized are skipped.
 		/// </summary>
@@ -33,7 +33,7 @@ namespace UCLogin.Units
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Welcom.Units.Welcom).TypeHandle);
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::ErrorPage.Units.ErrorPage).TypeHandle);
 			// Runs only after every listed unit has been initialized.
-			jo();
+			Initialization();
 		}
 	}
 }

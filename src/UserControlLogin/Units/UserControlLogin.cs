@@ -9,17 +9,17 @@ namespace UserControlLogin.Units
 {
 	public sealed class UserControlLogin
 	{
-		public static void jl()
+		public static void Initialization()
 		{
 		}
 
 		/// <summary>
-		/// Same pattern as the other units: runtime unit first, then the empty jl hook.
+		/// Same pattern as the other units: runtime unit first, then the empty Initialization hook.
 		/// </summary>
 		static UserControlLogin()
 		{
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
-			jl();
+			Initialization();
 		}
 
 		private static class UnitTypes

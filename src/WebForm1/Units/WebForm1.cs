@@ -9,17 +9,17 @@ namespace WebForm1.Units
 {
 	public sealed class WebForm1
 	{
-		public static void jk()
+		public static void Initialization()
 		{
 		}
 
 		/// <summary>
-		/// Runs the runtime unit's initializer before jk, the same order every page unit uses.
+		/// Runs the runtime unit's initializer before Initialization, the same order every page unit uses.
 		/// </summary>
 		static WebForm1()
 		{
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
-			jk();
+			Initialization();
 		}
 
 		private static class UnitTypes

@@ -9,17 +9,17 @@ namespace Welcom.Units
 {
 	public sealed class Welcom
 	{
-		public static void jm()
+		public static void Initialization()
 		{
 		}
 
 		/// <summary>
-		/// The runtime System unit is initialized before jm runs.
+		/// The runtime System unit is initialized before Initialization runs.
 		/// </summary>
 		static Welcom()
 		{
 			global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::Borland.Delphi.Units.System).TypeHandle);
-			jm();
+			Initialization();
 		}
 
 		private static class UnitTypes
