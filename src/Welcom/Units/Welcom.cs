@@ -25,7 +25,7 @@ namespace Welcom.Units
 		private static class UnitTypes
 		{
 			/// <summary>
-			/// Only references TWebForm2; Welcom and ErrorPage both point at this type.
+			/// Only references Welcom.TWebForm2; ErrorPage has its own TWebForm2.
 			/// </summary>
 			private static TWebForm2 TWebForm2;
 		}
