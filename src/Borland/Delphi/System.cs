@@ -32,19 +32,13 @@ namespace Borland.Delphi {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ERuntimeError).TypeHandle);
             }
             public virtual object CreateInstance() {
-                object e;
-                e = new ERuntimeError();
-                return e;
+                return new ERuntimeError();
             }
             public virtual object CreateInstance(string message) {
-                object e;
-                e = new ERuntimeError(message);
-                return e;
+                return new ERuntimeError(message);
             }
             public virtual object CreateInstance(string message, Exception innerException) {
-                object e;
-                e = new ERuntimeError(message, innerException);
-                return e;
+                return new ERuntimeError(message, innerException);
             }
         }
     }
@@ -88,19 +82,13 @@ namespace Borland.Delphi {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EDiskFull).TypeHandle);
             }
             public override object CreateInstance() {
-                object e;
-                e = new EDiskFull();
-                return e;
+                return new EDiskFull();
             }
             public override object CreateInstance(string message) {
-                object e;
-                e = new EDiskFull(message);
-                return e;
+                return new EDiskFull(message);
             }
             public override object CreateInstance(string message, Exception innerException) {
-                object e;
-                e = new EDiskFull(message, innerException);
-                return e;
+                return new EDiskFull(message, innerException);
             }
         }
     }
@@ -134,19 +122,13 @@ namespace Borland.Delphi {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EInvalidInput).TypeHandle);
             }
             public override object CreateInstance() {
-                object e;
-                e = new EInvalidInput();
-                return e;
+                return new EInvalidInput();
             }
             public override object CreateInstance(string message) {
-                object e;
-                e = new EInvalidInput(message);
-                return e;
+                return new EInvalidInput(message);
             }
             public override object CreateInstance(string message, Exception innerException) {
-                object e;
-                e = new EInvalidInput(message, innerException);
-                return e;
+                return new EInvalidInput(message, innerException);
             }
         }
     }
@@ -175,19 +157,13 @@ namespace Borland.Delphi {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EClassDelegatorError).TypeHandle);
             }
             public virtual object CreateInstance() {
-                object e;
-                e = new EClassDelegatorError();
-                return e;
+                return new EClassDelegatorError();
             }
             public virtual object CreateInstance(string message) {
-                object e;
-                e = new EClassDelegatorError(message);
-                return e;
+                return new EClassDelegatorError(message);
             }
             public virtual object CreateInstance(string message, Exception innerException) {
-                object e;
-                e = new EClassDelegatorError(message, innerException);
-                return e;
+                return new EClassDelegatorError(message, innerException);
             }
         }
     }
@@ -197,8 +173,6 @@ namespace Borland.Delphi {
     /// </summary>
     internal class TextDeviceFactory : ITextDeviceFactory {
         public int Open(Text t, ushort Mode) {
-            int e;
-            e = 0;
             // Only a file whose current mode is at most 2 above 55217 is opened. Otherwise nothing
             // is touched, and 0 is still returned.
             if (t.Mode - 55217 <= 2) {
@@ -218,13 +192,11 @@ namespace Borland.Delphi {
                         t.Reader = null;
                     }
                 }
-                // e is never changed above, so the new mode is always stored. This includes modes
+                // The new mode is always stored. This includes modes
                 // that matched neither branch and opened no stream.
-                if (e == 0) {
-                    t.Mode = Mode;
-                }
+                t.Mode = Mode;
             }
-                return e;
+            return 0;
         }
         /// <summary>
         /// This closes the underlying streams of whichever side is open, flushing the writer's
@@ -243,9 +215,7 @@ namespace Borland.Delphi {
             t.Reader = null;
             t.Writer = null;
             t.Mode = 55216;
-            int e;
-            e = 0;
-            return e;
+            return 0;
         }
         public TextDeviceFactory() {
         }
@@ -312,9 +282,7 @@ namespace Borland.Delphi {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TextDeviceFactory).TypeHandle);
             }
             public virtual object CreateInstance() {
-                object e;
-                e = new TextDeviceFactory();
-                return e;
+                return new TextDeviceFactory();
             }
         }
     }
@@ -334,9 +302,7 @@ namespace Global {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TGlobal).TypeHandle);
             }
             public virtual object CreateInstance() {
-                object e;
-                e = new TGlobal();
-                return e;
+                return new TGlobal();
             }
         }
         private void InitializeComponent() {
@@ -402,9 +368,7 @@ namespace WebForm1 {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TWebForm1).TypeHandle);
             }
             public virtual object CreateInstance() {
-                object e;
-                e = new TWebForm1();
-                return e;
+                return new TWebForm1();
             }
         }
     }
@@ -482,9 +446,7 @@ namespace UserControlLogin {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TWebUserControl1).TypeHandle);
             }
             public virtual object CreateInstance() {
-                object e;
-                e = new TWebUserControl1();
-                return e;
+                return new TWebUserControl1();
             }
         }
     }
@@ -523,9 +485,7 @@ namespace Welcom {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TWebForm2).TypeHandle);
             }
             public virtual object CreateInstance() {
-                object e;
-                e = new TWebForm2();
-                return e;
+                return new TWebForm2();
             }
         }
     }
@@ -563,9 +523,7 @@ namespace ErrorPage {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TWebForm2).TypeHandle);
             }
             public virtual object CreateInstance() {
-                object e;
-                e = new TWebForm2();
-                return e;
+                return new TWebForm2();
             }
         }
     }
