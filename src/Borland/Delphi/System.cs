@@ -204,11 +204,11 @@ namespace Borland.Delphi {
         /// always returns 0.
         /// </summary>
         public int Close(Text t) {
-            if ((object)t.Reader != null) {
-                ((System.IO.StreamReader)(object)t.Reader).BaseStream.Close();
+            if (t.Reader != null) {
+                ((System.IO.StreamReader)t.Reader).BaseStream.Close();
             }
-            if ((object)t.Writer != null) {
-                ((System.IO.StreamWriter)(object)t.Writer).Close();
+            if (t.Writer != null) {
+                t.Writer.Close();
             }
             // Both slots are cleared even if they were already null, so a later Open starts from a
             // clean state.
